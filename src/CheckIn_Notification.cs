@@ -1,0 +1,7 @@
+namespace FriendIn_WEBAPI_FYPProject.Models
+{
+    public class CheckIn_Notification
+    {
+        public int Id { get; set; }
+    }
+}
